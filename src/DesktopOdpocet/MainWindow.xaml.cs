@@ -20,6 +20,7 @@ namespace DesktopOdpocet
             // System.Threading.Timer runs the callback on a pool thread, first immediately (due
             // time 0), then every 1000 ms; the field keeps the timer referenced.
             timer = new Timer(UpdateCountdown, null, 0, 1000);
+            this.Closed += (sender, e) => timer.Dispose();
         }
 
         private void UpdateCountdown(object state)
