@@ -15,7 +15,6 @@ namespace DesktopOdpocet
             InitializeComponent();
             this.WindowState = WindowState.Maximized;
             this.WindowStyle = WindowStyle.None;
-            InitializeComponent();
             konecCas = new DateTime(2024, 7, 2, 7, 30, 0);
             // System.Threading.Timer runs the callback on a pool thread, first immediately (due
             // time 0), then every 1000 ms; the field keeps the timer referenced.
