@@ -24,8 +24,7 @@ namespace DesktopOdpocet
 
         private void UpdateCountdown(object state)
         {
-            var aktualniCas = DateTime.Now;
-            var zbyvajiciCas = konecCas - aktualniCas;
+            var zbyvajiciCas = konecCas - DateTime.Now;
 
             // Reaching zero stops further callbacks.
             if (zbyvajiciCas.TotalSeconds <= 0)
@@ -36,8 +35,7 @@ namespace DesktopOdpocet
             else
             {
                 // Days is whole days; e.g. 1.5 days left shows "1 dní, 12 hodin".
-                string countdownText = $"{zbyvajiciCas.Days} dní, {zbyvajiciCas.Hours} hodin, {zbyvajiciCas.Minutes} minut, {zbyvajiciCas.Seconds} sekund";
-                UpdateUi(countdownText);
+                UpdateUi($"{zbyvajiciCas.Days} dní, {zbyvajiciCas.Hours} hodin, {zbyvajiciCas.Minutes} minut, {zbyvajiciCas.Seconds} sekund");
             }
         }
 
